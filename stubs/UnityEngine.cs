@@ -76,5 +76,6 @@ public static class Time
 
 public static class Random
 {
-    public static float Range(float min, float max) => min + (float)new System.Random().NextDouble() * (max - min);
+    static readonly System.Random random = new();
+    public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
 }
